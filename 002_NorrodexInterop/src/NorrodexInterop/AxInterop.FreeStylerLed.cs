@@ -11,7 +11,7 @@ namespace AxFreeStylerLed {
     [DesignTimeVisible(true)]
     public class AxLed : AxHost {
         
-        private FreeStylerLed._Led ocx;
+        private FreeStylerLed.ILedControl ocx;
         
         private AxLedEventMulticaster eventMulticaster;
         
@@ -56,7 +56,7 @@ namespace AxFreeStylerLed {
         protected override void CreateSink() {
             try {
                 eventMulticaster = new AxLedEventMulticaster(this);
-                cookie = new AxHost.ConnectionPointCookie(this.ocx, eventMulticaster, typeof(FreeStylerLed.__Led));
+                cookie = new AxHost.ConnectionPointCookie(this.ocx, eventMulticaster, typeof(FreeStylerLed.ILedEvents));
             }
             catch (System.Exception) {
             }
@@ -79,7 +79,7 @@ namespace AxFreeStylerLed {
         ///member variable.</remarks>
         protected override void AttachInterfaces() {
             try {
-                this.ocx = ((FreeStylerLed._Led)(this.GetOcx()));
+                this.ocx = ((FreeStylerLed.ILedControl)(this.GetOcx()));
             }
             catch (System.Exception) {
             }
@@ -89,7 +89,7 @@ namespace AxFreeStylerLed {
     /// <summary>
     ///Class to manage the events from the ActiveX control.</summary>
     [ClassInterface(ClassInterfaceType.None)]
-    public class AxLedEventMulticaster : FreeStylerLed.__Led {
+    public class AxLedEventMulticaster : FreeStylerLed.ILedEvents {
         
         private AxLed parent;
         

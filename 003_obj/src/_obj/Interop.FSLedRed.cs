@@ -21,6 +21,15 @@ namespace FSLedRed {
             System.GC.SuppressFinalize(this);
         }
 
+        public void Finalize() {
+            if (m_ConnectionPoint == null) {
+                return;
+            }
+            foreach (FSLedRed.__LedRed_SinkHelper helper in m_aEventSinkHelpers) {
+                m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+            }
+        }
+
         private void Init() {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
             System.Guid eventInterfaceId = new System.Guid(new byte[] {
@@ -53,5 +62,21 @@ namespace FSLedRed {
         [System.Runtime.InteropServices.DispId(1610809345)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void SetImage([System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] ref bool blnValue);
+    }
+
+    [System.Runtime.InteropServices.ComImport]
+    [System.Runtime.InteropServices.Guid("97F54DE0-DA33-4564-A436-26CA274A1E56")]
+    [System.Runtime.InteropServices.CoClass(typeof(FSLedRed.LedRedClass))]
+    public interface LedRed : FSLedRed._LedRed, FSLedRed.__LedRed_Event {
+    }
+
+    [System.Runtime.InteropServices.ComImport]
+    [System.Runtime.InteropServices.Guid("B030EB85-E983-42A9-9E5B-C808A350FEEE")]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+    public interface __LedRed {
+    }
+
+    [System.Runtime.InteropServices.ComEventInterface(typeof(FSLedRed.__LedRed), typeof(FSLedRed.__LedRed_EventProvider))]
+    public interface __LedRed_Event {
     }
 }

@@ -31,5 +31,17 @@ namespace FreeStylerLed
             this.Finalize();
             GC.SuppressFinalize(this);
         }
+
+        public void Finalize()
+        {
+            if (this.m_ConnectionPoint == null)
+            {
+                return;
+            }
+            foreach (__Led_SinkHelper helper in this.m_aEventSinkHelpers)
+            {
+                this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+            }
+        }
     }
 }

@@ -31,13 +31,8 @@ namespace FSLedRed {
         }
 
         private void Init() {
-            System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
-            System.Guid eventInterfaceId = new System.Guid(new byte[] {
-                133, 235, 48, 176, 131, 233, 169, 66,
-                158, 91, 200, 8, 163, 80, 254, 238
-            });
-            m_ConnectionPointContainer.FindConnectionPoint(ref eventInterfaceId, out connectionPoint);
-            m_ConnectionPoint = connectionPoint;
+            System.Guid eventInterfaceId = typeof(FSLedRed.__LedRed).GUID;
+            m_ConnectionPointContainer.FindConnectionPoint(ref eventInterfaceId, out m_ConnectionPoint);
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
     }

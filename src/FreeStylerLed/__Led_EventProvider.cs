@@ -14,10 +14,8 @@ namespace FreeStylerLed
 
         private void Init()
         {
-            IConnectionPoint ppCP = null;
-            Guid riid = new Guid(new byte[] { 0xb8, 0x71, 0x75, 0x69, 0xfe, 0x16, 0xca, 0x47, 0xb4, 0x90, 0x39, 0x3d, 0xa5, 0x42, 0x33, 0 });
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-            this.m_ConnectionPoint = ppCP;
+            Guid eventInterfaceId = typeof(ILedEvents).GUID;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventInterfaceId, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new ArrayList();
         }
 

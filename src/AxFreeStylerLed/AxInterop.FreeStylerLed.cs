@@ -29,13 +29,13 @@ namespace AxFreeStylerLed {
         [DispId(1745027072)]
         public virtual bool Value {
             get {
-                if ((ocx == null)) {
+                if (ocx == null) {
                     throw new InvalidActiveXStateException("Value", ActiveXInvokeKind.PropertyGet);
                 }
                 return ocx.Value;
             }
             set {
-                if ((ocx == null)) {
+                if (ocx == null) {
                     throw new InvalidActiveXStateException("Value", ActiveXInvokeKind.PropertySet);
                 }
                 ocx.Value = value;
@@ -45,7 +45,7 @@ namespace AxFreeStylerLed {
         /// <summary>
         ///SetImage</summary>
         public virtual void SetImage(ref bool blnValue) {
-            if ((this.ocx == null)) {
+            if (this.ocx == null) {
                 throw new AxHost.InvalidActiveXStateException("SetImage", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             this.ocx.SetImage(ref blnValue);
@@ -79,7 +79,7 @@ namespace AxFreeStylerLed {
         ///member variable.</remarks>
         protected override void AttachInterfaces() {
             try {
-                this.ocx = ((FreeStylerLed.ILedControl)(this.GetOcx()));
+                this.ocx = (FreeStylerLed.ILedControl)this.GetOcx();
             }
             catch (System.Exception) {
             }
